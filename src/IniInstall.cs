@@ -59,8 +59,8 @@ namespace InstallIni
 					InstallDir += "\\";
 
 				// FileMode.Create overwrites an existing KADS.INI on reinstall.
-				FileStream fs = new FileStream(InstallDir + "KADS.INI", FileMode.Create);
-				StreamWriter w = new StreamWriter(fs);
+				using FileStream fs = new FileStream(InstallDir + "KADS.INI", FileMode.Create);
+				using StreamWriter w = new StreamWriter(fs);
 				w.WriteLine("[DataBase]");
 				w.WriteLine("Typ = 2");
 				w.WriteLine("SQLServer = localhost\\Zalvatix");
